@@ -23,12 +23,8 @@ namespace SolbeTix.Emojis.Listeners
 	#region Obligatory
 	[Android.Runtime.Register ("com/solbetix/emoji/listeners/OnEmojiClickListener", "", "SolbeTix.Emojis.Listeners.IOnEmojiClickListenerInvoker")]
 	public interface IOnEmojiClickListener : IJavaObject, IDisposable {
-		/// <summary>
-		/// The parameter names are crossed against the JNI signature: the first argument is the
-		/// EmojiImageView and the second is the Emoji, whatever the names say.
-		/// </summary>
 		[Register ("onEmojiClick", "(Lcom/solbetix/emoji/EmojiImageView;Lcom/solbetix/emoji/emoji/Emoji;)V", "GetOnEmojiClick_Lcom_solbetix_emoji_EmojiImageView_Lcom_solbetix_emoji_emoji_Emoji_Handler:SolbeTix.Emojis.Listeners.IOnEmojiClickListenerInvoker, SolbeTix.Emoji")]
-		void OnEmojiClick (EmojiImageView emoji, SolbeTix.Emojis.Text.Emoji imageView);
+		void OnEmojiClick (EmojiImageView imageView, SolbeTix.Emojis.Text.Emoji emoji);
 	}
 	#endregion
 

@@ -84,27 +84,27 @@ namespace SolbeTix.Emojis.Listeners
 		/// DoNotTransfer because the incoming references belong to the calling JNI frame. A Java
 		/// null argument arrives as a null managed object.
 		/// </summary>
-		static void n_OnEmojiClick_Lcom_solbetix_emoji_EmojiImageView_Lcom_solbetix_emoji_emoji_Emoji_(IntPtr jnienv, IntPtr native__this, IntPtr native_emoji, IntPtr native_imageView)
+		static void n_OnEmojiClick_Lcom_solbetix_emoji_EmojiImageView_Lcom_solbetix_emoji_emoji_Emoji_(IntPtr jnienv, IntPtr native__this, IntPtr native_imageView, IntPtr native_emoji)
 		{
 			var __this = global::Java.Lang.Object.GetObject<IOnEmojiClickListener>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			var emoji = global::Java.Lang.Object.GetObject<global::SolbeTix.Emojis.EmojiImageView>(native_emoji, JniHandleOwnership.DoNotTransfer);
-			var imageView = global::Java.Lang.Object.GetObject<global::SolbeTix.Emojis.Text.Emoji>(native_imageView, JniHandleOwnership.DoNotTransfer);
-			__this.OnEmojiClick(emoji, imageView);
+			var imageView = global::Java.Lang.Object.GetObject<global::SolbeTix.Emojis.EmojiImageView>(native_imageView, JniHandleOwnership.DoNotTransfer);
+			var emoji = global::Java.Lang.Object.GetObject<global::SolbeTix.Emojis.Text.Emoji>(native_emoji, JniHandleOwnership.DoNotTransfer);
+			__this.OnEmojiClick(imageView, emoji);
 		}
 
 		IntPtr id_onEmojiClick_Lcom_solbetix_emoji_EmojiImageView_Lcom_solbetix_emoji_emoji_Emoji_;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.solbetix.emoji.listeners']/interface[@name='OnEmojiClickListener']/method[@name='onEmojiClick' and count(parameter)=2 and parameter[1][@type='com.solbetix.emoji.EmojiImageView'] and parameter[2][@type='com.solbetix.emoji.emoji.Emoji']]"
 		[Register("onEmojiClick", "(Lcom/solbetix/emoji/EmojiImageView;Lcom/solbetix/emoji/emoji/Emoji;)V", "")]
-		public unsafe void OnEmojiClick(global::SolbeTix.Emojis.EmojiImageView emoji, global::SolbeTix.Emojis.Text.Emoji imageView)
+		public unsafe void OnEmojiClick(global::SolbeTix.Emojis.EmojiImageView imageView, global::SolbeTix.Emojis.Text.Emoji emoji)
 		{
 			// Looked up lazily on class_ref and cached per instance.
 			if (id_onEmojiClick_Lcom_solbetix_emoji_EmojiImageView_Lcom_solbetix_emoji_emoji_Emoji_ == IntPtr.Zero)
 				id_onEmojiClick_Lcom_solbetix_emoji_EmojiImageView_Lcom_solbetix_emoji_emoji_Emoji_ = JNIEnv.GetMethodID(class_ref, "onEmojiClick", "(Lcom/solbetix/emoji/EmojiImageView;Lcom/solbetix/emoji/emoji/Emoji;)V");
 			// Slot order must follow the JNI signature. A null argument is passed as a Java null.
 			JValue* __args = stackalloc JValue[2];
-			__args[0] = new JValue(emoji == null ? IntPtr.Zero : ((global::Java.Lang.Object)emoji).Handle);
-			__args[1] = new JValue(imageView == null ? IntPtr.Zero : ((global::Java.Lang.Object)imageView).Handle);
+			__args[0] = new JValue(imageView == null ? IntPtr.Zero : ((global::Java.Lang.Object)imageView).Handle);
+			__args[1] = new JValue(emoji == null ? IntPtr.Zero : ((global::Java.Lang.Object)emoji).Handle);
 			JNIEnv.CallVoidMethod(((global::Java.Lang.Object)this).Handle, id_onEmojiClick_Lcom_solbetix_emoji_EmojiImageView_Lcom_solbetix_emoji_emoji_Emoji_, __args);
 		}
 

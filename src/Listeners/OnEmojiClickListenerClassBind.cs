@@ -7,17 +7,17 @@ namespace SolbeTix.Emojis.Listeners
 	/// </summary>
 	public class EmojiClickEventArgs : EventArgs
 	{
-		EmojiImageView emoji;
-		SolbeTix.Emojis.Text.Emoji imageView;
+		EmojiImageView imageView;
+		SolbeTix.Emojis.Text.Emoji emoji;
 
-		public EmojiClickEventArgs(EmojiImageView emoji, SolbeTix.Emojis.Text.Emoji imageView)
+		public EmojiClickEventArgs(EmojiImageView imageView, SolbeTix.Emojis.Text.Emoji emoji)
 		{
-			this.emoji = emoji;
 			this.imageView = imageView;
+			this.emoji = emoji;
 		}
 
-		public EmojiImageView Emoji => emoji;
-		public SolbeTix.Emojis.Text.Emoji ImageView => imageView;
+		public EmojiImageView ImageView => imageView;
+		public SolbeTix.Emojis.Text.Emoji Emoji => emoji;
 	}
 
 	[global::Android.Runtime.Register ("mono/com/solbetix/emoji/listeners/OnEmojiClickListenerImplementor")]
@@ -39,13 +39,13 @@ namespace SolbeTix.Emojis.Listeners
 			this.sender = sender;
 		}
 
-		public void OnEmojiClick (EmojiImageView emoji, SolbeTix.Emojis.Text.Emoji imageView)
+		public void OnEmojiClick (EmojiImageView imageView, SolbeTix.Emojis.Text.Emoji emoji)
 		{
 			// Copied first so an unsubscribe between check and call cannot throw
 			// NullReferenceException.
 			EventHandler<EmojiClickEventArgs> handler = Handler;
 			if (handler != null)
-				handler (sender, new EmojiClickEventArgs(emoji, imageView));
+				handler (sender, new EmojiClickEventArgs(imageView, emoji));
 		}
 
 		/// <summary>

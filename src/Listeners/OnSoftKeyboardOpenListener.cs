@@ -7,15 +7,6 @@ using Java.Lang;
 
 namespace SolbeTix.Emojis.Listeners
 {
-	[Register ("com/solbetix/emoji/listeners/OnSoftKeyboardOpenListener", DoNotGenerateAcw=true)]
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.solbetix.emoji.listeners']/interface[@name='OnSoftKeyboardOpenListener']"
-	public partial interface IOnSoftKeyboardOpenListener : IJavaObject {
-
-		[Register ("onKeyboardOpen", "(I)V", "GetOnKeyboardOpen_IHandler")]
-		void OnKeyboardOpen (int keyBoardHeight);
-
-	}
-
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.solbetix.emoji.listeners']/interface[@name='OnSoftKeyboardOpenListener']"
 	[global::Android.Runtime.Register ("com/solbetix/emoji/listeners/OnSoftKeyboardOpenListener", DoNotGenerateAcw=true)]
 	internal class IOnSoftKeyboardOpenListenerInvoker : Java.Lang.Object, IOnSoftKeyboardOpenListener {
