@@ -133,13 +133,15 @@ namespace com.solbetix.emoji.listeners {
 	using android.view;
 
 	// On ACTION_DOWN it clicks once at once, then after the initial interval once every normal
-	// interval, until ACTION_UP or ACTION_CANCEL. The click goes to the listener through JNI, since the
-	// listener may be a C# object: so the listener is held as the object behind its handle.
+	// interval, from a thread of its own, until ACTION_UP or ACTION_CANCEL. The click goes to the
+	// listener through JNI, since the listener may be a C# object: so the listener is held as the
+	// object behind its handle.
 	internal class RepeatListener : View.OnTouchListener {
 		readonly long initialInterval;
 		readonly long normalInterval;
 		readonly object clickListener;
-		Timer timer;
+		// Counts the downs, ups and cancels: a repeating thread stops once it has changed.
+		int touches;
 
 		public RepeatListener (long initialInterval, long normalInterval, object clickListener)
 		{
@@ -153,25 +155,33 @@ namespace com.solbetix.emoji.listeners {
 			switch (motionEvent.getAction ()) {
 			case MotionEvent.ACTION_DOWN:
 				lock (this) {
-					timer?.Dispose ();
+					int down = ++touches;
+					Monitor.PulseAll (this);
 					click (view);
-					Timer held = null;
-					held = timer = new Timer (_ => {
-						lock (this)
-							if (timer == held)
-								click (view);
-					}, null, initialInterval, normalInterval);
+					new Thread (() => repeat (view, down)) { IsBackground = true }.Start ();
 				}
 				return true;
 			case MotionEvent.ACTION_UP:
 			case MotionEvent.ACTION_CANCEL:
 				lock (this) {
-					timer?.Dispose ();
-					timer = null;
+					touches++;
+					Monitor.PulseAll (this);
 				}
 				return true;
 			}
 			return false;
+		}
+
+		// The lock is free while it waits.
+		void repeat (View view, int down)
+		{
+			lock (this) {
+				Monitor.Wait (this, TimeSpan.FromMilliseconds (initialInterval));
+				while (touches == down) {
+					click (view);
+					Monitor.Wait (this, TimeSpan.FromMilliseconds (normalInterval));
+				}
+			}
 		}
 
 		void click (View view)
