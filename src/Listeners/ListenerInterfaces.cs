@@ -4,7 +4,6 @@ using Android.Runtime;
 
 namespace SolbeTix.Emojis.Listeners
 {
-	#region Obligatory
 	/// <summary>
 	/// The Register strings bind this interface to its Java counterpart by JNI name, and renaming
 	/// them breaks the managed-to-Java lookup at runtime.
@@ -18,17 +17,13 @@ namespace SolbeTix.Emojis.Listeners
 		[Register ("onEmojiBackspaceClick", "(Landroid/view/View;)V", "GetOnEmojiBackspaceClick_Landroid_view_View_Handler:SolbeTix.Emojis.Listeners.IOnEmojiBackspaceClickListenerInvoker, SolbeTix.Emoji")]
 		void OnEmojiBackspaceClick (Android.Views.View v);
 	}
-	#endregion
 
-	#region Obligatory
 	[Android.Runtime.Register ("com/solbetix/emoji/listeners/OnEmojiClickListener", "", "SolbeTix.Emojis.Listeners.IOnEmojiClickListenerInvoker")]
 	public interface IOnEmojiClickListener : IJavaObject, IDisposable {
 		[Register ("onEmojiClick", "(Lcom/solbetix/emoji/EmojiImageView;Lcom/solbetix/emoji/emoji/Emoji;)V", "GetOnEmojiClick_Lcom_solbetix_emoji_EmojiImageView_Lcom_solbetix_emoji_emoji_Emoji_Handler:SolbeTix.Emojis.Listeners.IOnEmojiClickListenerInvoker, SolbeTix.Emoji")]
 		void OnEmojiClick (EmojiImageView imageView, SolbeTix.Emojis.Text.Emoji emoji);
 	}
-	#endregion
 
-	#region Obligatory
 	[Android.Runtime.Register ("com/solbetix/emoji/listeners/OnEmojiLongClickListener", "", "SolbeTix.Emojis.Listeners.IOnEmojiLongClickListenerInvoker")]
 	public interface IOnEmojiLongClickListener : IJavaObject, IDisposable {
 		/// <summary>
@@ -37,9 +32,7 @@ namespace SolbeTix.Emojis.Listeners
 		[Register ("onEmojiLongClick", "(Lcom/solbetix/emoji/EmojiImageView;Lcom/solbetix/emoji/emoji/Emoji;)V", "GetOnEmojiLongClick_Lcom_solbetix_emoji_EmojiImageView_Lcom_solbetix_emoji_emoji_Emoji_Handler:SolbeTix.Emojis.Listeners.IOnEmojiLongClickListenerInvoker, SolbeTix.Emoji")]
 		void OnEmojiLongClick (EmojiImageView view, SolbeTix.Emojis.Text.Emoji emoji);
 	}
-	#endregion
 
-	#region Obligatory
 	[Android.Runtime.Register ("com/solbetix/emoji/listeners/OnEmojiPopupDismissListener", "", "SolbeTix.Emojis.Listeners.IOnEmojiPopupDismissListenerInvoker")]
 	public interface IOnEmojiPopupDismissListener : IJavaObject, IDisposable {
 		/// <summary>
@@ -49,17 +42,13 @@ namespace SolbeTix.Emojis.Listeners
 		[Register ("onEmojiPopupDismiss", "()V", "GetOnEmojiPopupDismissHandler:SolbeTix.Emojis.Listeners.IOnEmojiPopupDismissListenerInvoker, SolbeTix.Emoji")]
 		void OnEmojiPopupDismiss ();
 	}
-	#endregion
 
-	#region Obligatory
 	[Android.Runtime.Register ("com/solbetix/emoji/listeners/OnEmojiPopupShownListener", "", "SolbeTix.Emojis.Listeners.IOnEmojiPopupShownListenerInvoker")]
 	public interface IOnEmojiPopupShownListener : IJavaObject, IDisposable {
 		[Register ("onEmojiPopupShown", "()V", "GetOnEmojiPopupShownHandler:SolbeTix.Emojis.Listeners.IOnEmojiPopupShownListenerInvoker, SolbeTix.Emoji")]
 		void OnEmojiPopupShown ();
 	}
-	#endregion
 
-	#region Obligatory
 	[Android.Runtime.Register ("com/solbetix/emoji/listeners/OnSoftKeyboardCloseListener", "", "SolbeTix.Emojis.Listeners.IOnSoftKeyboardCloseListenerInvoker")]
 	public interface IOnSoftKeyboardCloseListener : IJavaObject, IDisposable {
 		/// <summary>
@@ -69,9 +58,7 @@ namespace SolbeTix.Emojis.Listeners
 		[Register ("onKeyboardClose", "()V", "GetOnKeyboardCloseHandler:SolbeTix.Emojis.Listeners.IOnSoftKeyboardCloseListenerInvoker, SolbeTix.Emoji")]
 		void OnKeyboardClose ();
 	}
-	#endregion
 
-	#region Obligatory
 	[Android.Runtime.Register ("com/solbetix/emoji/listeners/OnSoftKeyboardOpenListener", "", "SolbeTix.Emojis.Listeners.IOnSoftKeyboardOpenListenerInvoker")]
 	public interface IOnSoftKeyboardOpenListener : IJavaObject, IDisposable {
 		/// <summary>
@@ -80,5 +67,4 @@ namespace SolbeTix.Emojis.Listeners
 		[Register ("onKeyboardOpen", "(I)V", "GetOnKeyboardOpen_IHandler:SolbeTix.Emojis.Listeners.IOnSoftKeyboardOpenListenerInvoker, SolbeTix.Emoji")]
 		void OnKeyboardOpen (int keyBoardHeight);
 	}
-	#endregion
 }

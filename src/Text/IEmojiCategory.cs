@@ -4,7 +4,6 @@ using Android.Runtime;
 
 namespace SolbeTix.Emojis.Text
 {
-	#region Obligatory
 	[Android.Runtime.Register ("com/solbetix/emoji/emoji/EmojiCategory", "", "SolbeTix.Emojis.Text.IEmojiCategoryInvoker")]
 	public interface IEmojiCategory : IJavaObject, IDisposable {
 		int Icon {
@@ -20,5 +19,4 @@ namespace SolbeTix.Emojis.Text
 		[Register ("getEmojis", "()[Lcom/solbetix/emoji/emoji/Emoji;", "GetGetEmojisHandler:SolbeTix.Emojis.Text.IEmojiCategoryInvoker, SolbeTix.Emoji")]
 		Emoji[] GetEmojis ();
 	}
-	#endregion
 }
