@@ -128,8 +128,7 @@ namespace SolbeTix.Emojis {
 			__args [0] = new JValue (native_desiredEmoji);
 			// TransferLocalRef lets the managed wrapper take over the returned local reference. A
 			// null Java result becomes a null Emoji.
-			global::SolbeTix.Emojis.Text.Emoji __ret = global::Java.Lang.Object.GetObject<global::SolbeTix.Emojis.Text.Emoji> (Android.Runtime.JNIEnv.CallObjectMethod  (((global::Java.Lang.Object) this).Handle, id_getVariant_Lcom_solbetix_emoji_emoji_Emoji_, __args), Android.Runtime.JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::SolbeTix.Emojis.Text.Emoji> (Android.Runtime.JNIEnv.CallObjectMethod  (((global::Java.Lang.Object) this).Handle, id_getVariant_Lcom_solbetix_emoji_emoji_Emoji_, __args), Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 		
 		static Delegate GetPersistHandler ()

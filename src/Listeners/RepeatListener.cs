@@ -55,7 +55,7 @@ namespace SolbeTix.Emojis.Listeners {
 			__args [2] = new JniArgumentValue ((clickListener == null) ? IntPtr.Zero : ((global::Java.Lang.Object) clickListener).Handle);
 			// SetHandle takes the local reference and binds it before FinishCreateInstance runs
 			// the Java constructor, so the peer is already usable during construction.
-			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+			var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 		}
@@ -69,8 +69,7 @@ namespace SolbeTix.Emojis.Listeners {
 			__args [0] = new JniArgumentValue ((view == null) ? IntPtr.Zero : ((global::Java.Lang.Object) view).Handle);
 			__args [1] = new JniArgumentValue ((motionEvent == null) ? IntPtr.Zero : ((global::Java.Lang.Object) motionEvent).Handle);
 			// Returns Java's result unchanged. For onTouch, true means the event was consumed.
-			var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod (__id, this, __args);
-			return __rm;
+			return _members.InstanceMethods.InvokeAbstractBooleanMethod (__id, this, __args);
 		}
 
 		internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/solbetix/emoji/listeners/RepeatListener", typeof (RepeatListener));
