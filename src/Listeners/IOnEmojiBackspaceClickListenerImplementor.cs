@@ -3,9 +3,6 @@ using System;
 using Android.Runtime;
 using Android.Views;
 // ReSharper disable All
-// ReSharper disable CheckNamespace
-// ReSharper disable UnusedMember.Global
-// ReSharper disable UnusedType.Global
 
 namespace SolbeTix.Emojis.Listeners
 {
@@ -16,7 +13,8 @@ namespace SolbeTix.Emojis.Listeners
         /// <summary>
         /// Passed as the sender argument to every handler call.
         /// </summary>
-        object sender;public EventHandler<EmojiBackspaceClickEventArgs> Handler;
+        object sender;
+        public EventHandler<EmojiBackspaceClickEventArgs> Handler;
 
         public IOnEmojiBackspaceClickListenerImplementor (object sender):
             base (
